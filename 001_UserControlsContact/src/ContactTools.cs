@@ -4,7 +4,7 @@ using System.Diagnostics;
 
 namespace UserControlsContact
 {
-    class ContactTools
+    public class ContactTools
     {
         /// <summary>
         /// This is responsible for opening default email client
