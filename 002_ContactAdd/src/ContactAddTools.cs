@@ -4,7 +4,7 @@ using System.Data.SQLite;
 using System.Windows.Forms;
 namespace ContactAdd
 {
-    class ContactAddTools
+    public class ContactAddTools
     {
         /// <summary>
         /// 数据源
