@@ -21,9 +21,7 @@ namespace ContactAdd
                 //获取数据库文件路径
                 string dataPath = filePath + @"\data\everyday.dat";
                 //数据源
-                string cs = @"Data Source=" + Path.GetFullPath(dataPath);
-                return cs;
-                
+                return @"Data Source=" + Path.GetFullPath(dataPath);
             }
         }
     }

@@ -11,7 +11,7 @@ namespace UserControlsContact
         /// </summary>
         public static void LaunchEmail(string emailAddress)
         {
-            System.Diagnostics.Process emailProcess = new Process();
+            Process emailProcess = new Process();
             string address = "mailto:" + emailAddress;
             try
             {
@@ -30,11 +30,10 @@ namespace UserControlsContact
         /// </summary>
         public static void LaunchWebsite(string websiteAddress)
         {
-            System.Diagnostics.Process browserProcess = new Process();
-            string address = websiteAddress;
+            Process browserProcess = new Process();
             try
             {
-                browserProcess.StartInfo.FileName = ToWebAddress(address);
+                browserProcess.StartInfo.FileName = ToWebAddress(websiteAddress);
                 browserProcess.Start();
             }
             catch (Exception ex)
