@@ -15,7 +15,6 @@ public class ContactToolsTests
         string program = Path.Combine(folder, address);
         Directory.CreateDirectory(Path.GetDirectoryName(program));
         File.Copy("/bin/true", program);
-        Environment.CurrentDirectory = folder;
         Environment.SetEnvironmentVariable("PATH", folder + ":" + Environment.GetEnvironmentVariable("PATH"));
         int shown = 0;
         using (var timer = new Timer { Interval = 200 })
